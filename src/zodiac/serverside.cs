@@ -1,0 +1,9 @@
+namespace Core.Mes.Schedule.Comm
+{
+    public class ServerCallWarp
+    {
+        public ServerCallWarp()
+        {
+        }
+    }
+}

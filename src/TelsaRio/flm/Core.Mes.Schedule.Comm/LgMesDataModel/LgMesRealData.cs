@@ -269,6 +269,7 @@ namespace Core.Mes.Schedule.Comm
             this.StandardOfVelocityProcess.Clear();
             this.StandardOfWaterSetProcess.Clear();
             this.StandardOfElementTarget.Clear();
+            this.StandardOfElementMolIron.Clear();
         }
 
         /// <summary>

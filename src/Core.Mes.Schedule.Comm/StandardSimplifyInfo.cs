@@ -151,6 +151,7 @@ namespace Core.Mes.Schedule.Comm
             }
             catch
             {
+                _Digitalize = false;
             }
         }
 

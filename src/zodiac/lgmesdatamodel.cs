@@ -674,9 +674,10 @@ namespace Core.Mes.Schedule.Comm
         /// <param name="oldStandardComplexInfo"></param>
         public StandardComplexInfo(StandardComplexInfo oldStandardComplexInfo)
         {
-            MasterStandardInfo = oldStandardComplexInfo.MasterStandardInfo;
-            SlaverStandardInfo = oldStandardComplexInfo.SlaverStandardInfo;
+            MasterStandardInfo = new StandardSimplifyInfo(oldStandardComplexInfo.MasterStandardInfo);
+            SlaverStandardInfo = new StandardSimplifyInfo(oldStandardComplexInfo.SlaverStandardInfo);
             IndexCode = oldStandardComplexInfo.IndexCode;
+            SectionID = oldStandardComplexInfo.SectionID;
         }
 
         /// <summary>

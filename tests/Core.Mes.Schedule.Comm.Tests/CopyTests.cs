@@ -72,10 +72,17 @@ namespace Core.Mes.Schedule.Comm.Tests
 
             StandardComplexInfo complex = new StandardComplexInfo();
             complex.IndexCode = "V1";
+            complex.SectionID = "3";
+            complex.MasterStandardInfo.CraftRange = "1~2";
+            complex.SlaverStandardInfo.CraftRange = ">=3";
             StandardComplexInfo complexCopy = new StandardComplexInfo(complex);
             Assert.Equal("V1", complexCopy.IndexCode);
-            Assert.Same(complex.MasterStandardInfo, complexCopy.MasterStandardInfo);
-            Assert.Same(complex.SlaverStandardInfo, complexCopy.SlaverStandardInfo);
+            Assert.Equal("3", complexCopy.SectionID);
+            Assert.Equal("1~2", complexCopy.MasterStandardInfo.CraftRange);
+            Assert.Equal(">=3", complexCopy.SlaverStandardInfo.CraftRange);
+            complexCopy.Reset();
+            Assert.Equal("1~2", complex.MasterStandardInfo.CraftRange);
+            Assert.Equal(">=3", complex.SlaverStandardInfo.CraftRange);
         }
     }
 }

@@ -56,6 +56,19 @@ namespace Core.Mes.Schedule.Comm.Tests
         }
 
         [Fact]
+        public void Analyze_UnreadableTextIsReadAgainOnceCorrected()
+        {
+            StandardSimplifyInfo standard = Analyzed("15OO~1550");
+            Assert.False(standard.Digitalize);
+
+            standard.CraftRange = "1500~1550";
+            standard.Analyze();
+            Assert.True(standard.Digitalize);
+            Assert.Equal(1500, standard.RangeMin);
+            Assert.Equal(1550, standard.RangeMax);
+        }
+
+        [Fact]
         public void ComplexResetAndAnalyze_DoMasterAndSlaver()
         {
             StandardComplexInfo complex = new StandardComplexInfo();

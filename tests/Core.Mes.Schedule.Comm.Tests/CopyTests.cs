@@ -6,7 +6,7 @@ using Xunit;
 namespace Core.Mes.Schedule.Comm.Tests
 {
     /// <summary>
-    /// J8 复制记录
+    /// 复制记录
     /// </summary>
     public class CopyTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Core.Mes.Schedule.Comm.Tests
 {
     /// <summary>
-    /// J5 收集标准, J6 查找标准, J7 清除标准
+    /// 收集标准, 查找标准, 清除标准
     /// </summary>
     public class LgMicInfoTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 namespace Core.Mes.Schedule.Comm.Tests
 {
     /// <summary>
-    /// J3 记录并格式化实测值, J4 按标准判定实测值
+    /// 记录并格式化实测值, 按标准判定实测值
     /// </summary>
     public class RealValueTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 namespace Core.Mes.Schedule.Comm.Tests
 {
     /// <summary>
-    /// J1 读取范围文本, J2 生成范围文本
+    /// 读取范围文本, 生成范围文本
     /// </summary>
     public class StandardTests
     {

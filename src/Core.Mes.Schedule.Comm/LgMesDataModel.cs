@@ -220,20 +220,18 @@ namespace Core.Mes.Schedule.Comm
         /// <param name="DecimalDigits">使用者指定讀到最小數位</param>
         public void FormRealValueTxt(ushort DecimalDigits)
         {
-            string sTmpRealValue = "";
             if (_fltRealValue >= 0.000001 || _fltRealValue <= -0.00002)
             {  //圖面規範，小數位數不足者顯示為0
                 if (DecimalDigits > 0)
                 {
                     System.Globalization.NumberFormatInfo numberFormatInfoInt = new System.Globalization.NumberFormatInfo();
                     numberFormatInfoInt.NumberDecimalDigits = DecimalDigits;
-                    sTmpRealValue = String.Format(numberFormatInfoInt, "{0:N}", _fltRealValue);
+                    _strRealValue = String.Format(numberFormatInfoInt, "{0:N}", _fltRealValue);
                 }
                 else
                 {
-                    sTmpRealValue = String.Format("{0:D}", (int)_fltRealValue);
+                    _strRealValue = String.Format("{0:D}", (int)_fltRealValue);
                 }
-                _strRealValue = sTmpRealValue;
             }
             else
             {
@@ -725,7 +723,7 @@ namespace Core.Mes.Schedule.Comm
             DateTime.Now.Day,
             0, 0, 0, 0);
         private string _BOL_VALUE = "";
-        private decimal _FLT_VALUE = (decimal)0;
+        private decimal _FLT_VALUE = 0;
         private string _OBJECTIP = "";
         private string _SENDTYPE="";
 
